@@ -1,0 +1,66 @@
+using System;
+using System.Windows.Forms;
+using System.Reflection;
+
+namespace RFID_Demo
+{
+    static class Program
+    {
+        static MainFormWELBETO mf = null;
+
+        public static MainFormWELBETO mainform
+        {
+            get
+            {
+                return mf;
+            }
+        }
+
+        public static RfidReader nur
+        {
+            get
+            {
+                return mf.hNur;
+            }
+        }
+
+        public static string appName
+        {
+            get
+            {
+                return Application.CompanyName.ToString() + " " + Application.ProductName.ToString();
+            }
+        }
+
+        public static string appPathName
+        {
+            get
+            {
+                string fullName = Assembly.GetExecutingAssembly().Location;
+                return fullName.Replace(".exe", "");
+            }
+        }
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            try
+            {
+                mf = new MainFormWELBETO();
+
+                Application.Run(mf);
+            }
+
+            catch (Exception e)
+            {
+                ErrorLog.I.Write(e.ToString(), true);
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.IO;
+using System.Windows.Forms;
+using System.Text;
+
+public class ListViewToCSVClass
+{
+	public static void ListViewToCSV(ListView listView, string filePath) 
+    {
+	    StringBuilder result = new StringBuilder();
+	    WriteColumnCSVRow(result, listView.Columns);
+	    WriteItemCSVRow(result, listView.Items);
+
+	    File.WriteAllText(filePath, result.ToString());
+	}
+	
+    private static void WriteColumnCSVRow(StringBuilder result, ListView.ColumnHeaderCollection column) 
+    {
+	    bool firstCell = true;
+	    for (int columnCount = 0; columnCount < column.Count; columnCount++) 
+        { 
+		    if (!firstCell)
+			    result.Append(",");
+		    firstCell = false;
+		    result.Append(string.Format("\"{0}\"", column[columnCount].Text));
+	    }
+	    result.AppendLine();
+	}
+	
+    private static void WriteItemCSVRow(StringBuilder result, ListView.ListViewItemCollection items) 
+    {
+		for (int i = 0; i < items.Count; i++) 
+        {
+            bool firstCell = true;
+            for (int columnCount = 0; columnCount < items[i].SubItems.Count; columnCount++) 
+            { 
+				if (!firstCell)
+		            result.Append(",");
+				firstCell = false;
+				result.Append(string.Format("\"{0}\"", items[i].SubItems[columnCount].Text));
+			}
+			result.AppendLine();
+		}
+	}
+}
