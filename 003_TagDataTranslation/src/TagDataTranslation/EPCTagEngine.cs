@@ -371,7 +371,7 @@ namespace DortaLix
                                         ulong max = ((ulong)1) << maxBitLen;
 
                                         // throw an exception if the number exceeds the maximum
-                                        if (val > max)
+                                        if (val >= max)
                                         {
                                             throw new EPCTagEngineException("Number is too large", EPCTagEngineException.Error_NumberTooLarge);
                                         }
@@ -757,6 +757,48 @@ public enum                     Scheme_Header
                                 GDTI113     = 0x3A,
                                 GSRNP       = 0x2E
 }
+
+//
+// EPC Tag Header Values and segment indices used by the GENEPCTag classes
+//
+        public const    byte EPC_SGTIN_96                       = (byte)Scheme_Header.SGTIN96;
+        public const    byte EPC_SGTIN_198                      = (byte)Scheme_Header.SGTIN198;
+        public const    byte EPC_SSCC_96                        = (byte)Scheme_Header.SSCC96;
+        public const    byte EPC_SGLN_96                        = (byte)Scheme_Header.SGLN96;
+        public const    byte EPC_SGLN_195                       = (byte)Scheme_Header.SGLN195;
+        public const    byte EPC_GRAI_96                        = (byte)Scheme_Header.GRAI96;
+        public const    byte EPC_GRAI_170                       = (byte)Scheme_Header.GRAI170;
+        public const    byte EPC_GIAI_96                        = (byte)Scheme_Header.GIAI96;
+        public const    byte EPC_GIAI_202                       = (byte)Scheme_Header.GIAI202;
+        public const    byte EPC_GSRN_96                        = (byte)Scheme_Header.GSRN;
+        public const    byte EPC_GDTI_96                        = (byte)Scheme_Header.GDTI96;
+        public const    byte EPC_GDTI_113                       = (byte)Scheme_Header.GDTI113;
+        public const    byte EPC_GID_96                         = (byte)Scheme_Header.GID;
+        public const    byte EPC_USDOD_96                       = (byte)Scheme_Header.USDOD;
+
+        public const    int EPC_SGTIN_SEGMENT_COMPANY_PREFIX    = 0;
+        public const    int EPC_SGTIN_SEGMENT_ITEM_REF          = 1;
+        public const    int EPC_SGTIN_SEGMENT_SERIAL            = 2;
+        public const    int EPC_SSCC_SEGMENT_COMPANY_PREFIX     = 0;
+        public const    int EPC_SSCC_SEGMENT_SERIAL_REF         = 1;
+        public const    int EPC_SGLN_SEGMENT_COMPANY_PREFIX     = 0;
+        public const    int EPC_SGLN_SEGMENT_LOCATION_REF       = 1;
+        public const    int EPC_SGLN_SEGMENT_EXTENSION          = 2;
+        public const    int EPC_GRAI_SEGMENT_COMPANY_PREFIX     = 0;
+        public const    int EPC_GRAI_SEGMENT_ASSET_TYPE         = 1;
+        public const    int EPC_GRAI_SEGMENT_SERIAL             = 2;
+        public const    int EPC_GIAI_SEGMENT_COMPANY_PREFIX     = 0;
+        public const    int EPC_GIAI_SEGMENT_ASSET_REF          = 1;
+        public const    int EPC_GSRN_SEGMENT_COMPANY_PREFIX     = 0;
+        public const    int EPC_GSRN_SEGMENT_SERVICE_REF        = 1;
+        public const    int EPC_GDTI_SEGMENT_COMPANY_PREFIX     = 0;
+        public const    int EPC_GDTI_SEGMENT_DOCTYPE            = 1;
+        public const    int EPC_GDTI_SEGMENT_SERIAL             = 2;
+        public const    int EPC_GID_SEGMENT_GMN                 = 0;
+        public const    int EPC_GID_SEGMENT_OBJECT_CLASS        = 1;
+        public const    int EPC_GID_SEGMENT_SERIAL              = 2;
+        public const    int EPC_USDOD_SEGMENT_GMI               = 0;
+        public const    int EPC_USDOD_SEGMENT_SERIAL            = 1;
 
 
 
