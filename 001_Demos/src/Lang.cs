@@ -39,7 +39,7 @@ namespace RFID_Demo
 
         static public string Text(string containerName, string trName)
         {
-            TContainer container = tr.TranslateString(containerName, trName, langLang);
+            Translator.TranslationEntry container = tr.TranslateString(containerName, trName, langLang);
             return container.Text;
         }
 

@@ -17,6 +17,10 @@ namespace RFID_Demo
         private const int swVerMinor = 4;
         private const char devBuild = 'A';
 
+        public enum usedInventoryState { SIMPLE, FOREVER }
+        public enum antennaIndex { INTERNAL, AUX1, AUX2, AUX3 }
+        public enum antennaMask { INTERNAL = 1, AUX1 = 2, AUX2 = 4, AUX3 = 8 }
+
         private readonly Form mainForm;
 
         #region delegates
