@@ -12,6 +12,26 @@ namespace RFID_LIB
         int _label;
         int _sort;
 
+        // Values of Label and Sort: the cases of LabelValue / SortValue
+        public static class LABEL
+        {
+            public const int OFF = -1;   // no case: empty label
+            public const int ORDER = 0, EPC = 1, RSSI = 2, FOUND = 3, FOUND_PERCENT = 4;
+            public const int ON = EPC;   // the tag's identity
+        }
+
+        public static class SORT
+        {
+            public const int ORDER = 0, EPC = 1, RSSI = 2, FOUND = 3, FOUND_PERCENT = 4;
+            public const int ANTENNA = RSSI;   // by signal strength at the antenna
+        }
+
+        // Values of mode (kept for the designer, not used by the grid)
+        public static class MODE
+        {
+            public const int NORMAL = 0, SLIM = 1;
+        }
+
         private ListViewColumnSorter lvwColumnSorter;
 
         private TagContainer _tagList = null;
@@ -350,6 +370,7 @@ namespace RFID_LIB
             // imageList64
             // 
             this.imageList64.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList64.ImageStream")));
+            TagIcons.Fill(this.imageList64, 64, TagIcons.Green, TagIcons.Orange, TagIcons.Grey);
             this.imageList64.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList64.Images.SetKeyName(0, "rfid_chip_green.png");
             this.imageList64.Images.SetKeyName(1, "rfid_chip_orange.png");
@@ -389,6 +410,7 @@ namespace RFID_LIB
             // imageList64WELBETO
             // 
             this.imageList64WELBETO.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList64WELBETO.ImageStream")));
+            TagIcons.Fill(this.imageList64WELBETO, 64, TagIcons.Orange, TagIcons.Peach, TagIcons.Grey, TagIcons.Black, TagIcons.Turquoise);
             this.imageList64WELBETO.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList64WELBETO.Images.SetKeyName(0, "Tag-icon-orange-64px-WEB.png");
             this.imageList64WELBETO.Images.SetKeyName(1, "Tag-icon-peach-64px-WEB.png");
@@ -399,6 +421,7 @@ namespace RFID_LIB
             // imageList32WELBETO
             // 
             this.imageList32WELBETO.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList32WELBETO.ImageStream")));
+            TagIcons.Fill(this.imageList32WELBETO, 32, TagIcons.Orange, TagIcons.Peach, TagIcons.Grey, TagIcons.Turquoise, TagIcons.Black);
             this.imageList32WELBETO.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList32WELBETO.Images.SetKeyName(0, "Tag-icon-orange-WEB.png");
             this.imageList32WELBETO.Images.SetKeyName(1, "Tag-icon-peach-WEB.png");
@@ -409,6 +432,7 @@ namespace RFID_LIB
             // imageList32
             // 
             this.imageList32.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList32.ImageStream")));
+            TagIcons.Fill(this.imageList32, 32, TagIcons.Green, TagIcons.Orange, TagIcons.Grey);
             this.imageList32.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList32.Images.SetKeyName(0, "rfid_chip32_green.png");
             this.imageList32.Images.SetKeyName(1, "rfid_chip32_orange.png");
