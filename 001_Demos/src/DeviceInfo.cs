@@ -28,6 +28,7 @@ namespace RFID_Demo
         {
             wrapper.Update(false);
             grid.SelectedObject = wrapper;
+            grid.Refresh();
         }
     }
 }

@@ -41,6 +41,7 @@ namespace RFID_Demo
             Lang.TranslateContainer(this);
 
             Load += MainFormWELBETO_Load;
+            Shown += MainFormWELBETO_Shown;
             FormClosing += MainFormWELBETO_FormClosing;
         }
 
@@ -61,6 +62,11 @@ namespace RFID_Demo
 
         private void MainFormWELBETO_Load(object sender, EventArgs e)
         {
+            tabs[0].Checked = true;
+        }
+
+        private void MainFormWELBETO_Shown(object sender, EventArgs e)
+        {
             try
             {
                 hNur.Connect();
@@ -69,7 +75,6 @@ namespace RFID_Demo
             {
                 ErrorLog.I.Write(ex.Message, true);
             }
-            tabs[0].Checked = true;
         }
 
         private void Tab_CheckedChanged(object sender, EventArgs e)

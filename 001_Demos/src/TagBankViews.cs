@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DortaLix;
@@ -110,7 +111,7 @@ namespace RFID_Demo
             if (!Read(tdc.userData, tdc.userException, sb))
                 return;
             for (int i = 0; i < tdc.userData.Length; i += 16)
-                Line(sb, (i / 2).ToString("X4"), Util.ToHex(new ArraySegment<byte>(tdc.userData, i, Math.Min(16, tdc.userData.Length - i)).ToArray()));
+                Line(sb, (i / 2).ToString("X4"), Util.ToHex(tdc.userData.Skip(i).Take(16).ToArray()));
         }
     }
 }

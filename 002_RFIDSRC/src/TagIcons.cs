@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace RFID_LIB
 {
     // Tag icons drawn in code: the .resx carries no image streams (the SDK build takes string resources only)
-    static class TagIcons
+    public static class TagIcons
     {
         public static readonly Color Green = Color.FromArgb(60, 170, 60), Orange = Color.FromArgb(240, 130, 30),
             Peach = Color.FromArgb(250, 190, 150), Grey = Color.FromArgb(160, 160, 160),

@@ -167,6 +167,7 @@ namespace RFID_Demo
             // imageList16WELBETO
             // 
             this.imageList16WELBETO.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList16WELBETO.ImageStream")));
+            RFID_LIB.TagIcons.Fill(this.imageList16WELBETO, 16, RFID_LIB.TagIcons.Orange, RFID_LIB.TagIcons.Peach, RFID_LIB.TagIcons.Grey, RFID_LIB.TagIcons.Turquoise, RFID_LIB.TagIcons.Black);
             this.imageList16WELBETO.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList16WELBETO.Images.SetKeyName(0, "Tag-icon-orange-WEB.png");
             this.imageList16WELBETO.Images.SetKeyName(1, "Tag-icon-peach-WEB.png");
