@@ -50,7 +50,7 @@ namespace RFID_Demo
 
         protected static void Line(StringBuilder sb, string name, object value)
         {
-            sb.AppendFormat("{0,-18}{1}\r\n", name + ":", value);
+            sb.AppendFormat("{0,-20}{1}\r\n", name + ":", value);
         }
     }
 
