@@ -15,21 +15,19 @@ namespace RFID_LIB
         // Values of Label and Sort: the cases of LabelValue / SortValue
         public static class LABEL
         {
-            public const int OFF = -1;   // no case: empty label
-            public const int ORDER = 0, EPC = 1, RSSI = 2, FOUND = 3, FOUND_PERCENT = 4;
-            public const int ON = EPC;   // the tag's identity
+            public const int OFF = -1;  // no case: empty label
+            public const int ON = 1;    // the tag's EPC
         }
 
         public static class SORT
         {
-            public const int ORDER = 0, EPC = 1, RSSI = 2, FOUND = 3, FOUND_PERCENT = 4;
-            public const int ANTENNA = RSSI;   // by signal strength at the antenna
+            public const int ANTENNA = 2;   // by signal strength (RSSI) at the antenna
         }
 
         // Values of mode (kept for the designer, not used by the grid)
         public static class MODE
         {
-            public const int NORMAL = 0, SLIM = 1;
+            public const int SLIM = 1;
         }
 
         private ListViewColumnSorter lvwColumnSorter;

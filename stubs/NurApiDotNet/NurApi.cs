@@ -36,7 +36,7 @@ namespace NurApiDotNet
 
         public struct InventoryResponse
         {
-            public int numTagsFound, numTagsMem, roundsDone, collisions, Q;
+            public int numTagsFound, roundsDone, collisions, Q;
         }
 
         public struct InventoryStreamData
@@ -91,9 +91,8 @@ namespace NurApiDotNet
             public uint frequency;
             public byte channel;
             public byte antennaId;
-            public NurApi hApi;
 
-            public Tag(NurApi api) { hApi = api; }
+            public Tag(NurApi api) { }
 
             public string GetEpcString()
             {
@@ -138,13 +137,13 @@ namespace NurApiDotNet
         {
             public int regionId;
             public string name;
-            public uint baseFrequency, channelSpacing, channelCount, channelTime;
+            public uint baseFrequency, channelSpacing, channelCount;
         }
 
         public struct ReaderInfo
         {
             public string serial, altSerial, name, fccId, hwVersion;
-            public int swVerMajor, swVerMinor, devBuild, numGpio, numSensors, numRegions, numAntennas, maxAntennas;
+            public int swVerMajor, swVerMinor, devBuild, numGpio, numSensors, numRegions, numAntennas;
 
             public string GetVersionString()
             {
@@ -154,7 +153,7 @@ namespace NurApiDotNet
 
         public struct DeviceCapabilites
         {
-            public int maxTxdBm, txAttnStep, txSteps, maxAnt, numRegions;
+            public int maxTxdBm, txAttnStep, txSteps, maxAnt;
             public string moduleType;
         }
 
@@ -209,7 +208,6 @@ namespace NurApiDotNet
 
         const int MaxTxdBm = 27, TxSteps = 20, Antennas = 4;
 
-        readonly Control owner;
         readonly object sync = new object();
         readonly List<SimTag> field = new List<SimTag>();
         readonly TagStorage storage = new TagStorage();
@@ -224,7 +222,6 @@ namespace NurApiDotNet
 
         public NurApi(Control owner)
         {
-            this.owner = owner;
             setup = new ModuleSetup
             {
                 linkFreq = 256000, rxDecoding = 2, txModulation = 1, antennaMask = 1, selectedAntenna = -1,
@@ -239,7 +236,7 @@ namespace NurApiDotNet
 
         static RegionInfo Region(int id, string name, uint baseFreq, uint spacing, uint count)
         {
-            return new RegionInfo { regionId = id, name = name, baseFrequency = baseFreq, channelSpacing = spacing, channelCount = count, channelTime = 200 };
+            return new RegionInfo { regionId = id, name = name, baseFrequency = baseFreq, channelSpacing = spacing, channelCount = count };
         }
 
         #region connection
@@ -305,14 +302,14 @@ namespace NurApiDotNet
             {
                 name = "NUR-05WL2", serial = "STANDIN-0001", altSerial = "", fccId = "N/A", hwVersion = "1.0",
                 swVerMajor = 5, swVerMinor = 10, devBuild = 'A', numGpio = 4, numSensors = 2,
-                numRegions = regions.Length, numAntennas = Antennas, maxAntennas = Antennas
+                numRegions = regions.Length, numAntennas = Antennas
             };
         }
 
         public DeviceCapabilites GetDeviceCaps()
         {
             CheckConnected();
-            return new DeviceCapabilites { maxTxdBm = MaxTxdBm, txAttnStep = 1, txSteps = TxSteps, maxAnt = Antennas, numRegions = regions.Length, moduleType = "NUR-05WL2" };
+            return new DeviceCapabilites { maxTxdBm = MaxTxdBm, txAttnStep = 1, txSteps = TxSteps, maxAnt = Antennas, moduleType = "NUR-05WL2" };
         }
 
         public ModuleVersions GetVersions()

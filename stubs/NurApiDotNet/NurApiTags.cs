@@ -101,7 +101,6 @@ namespace NurApiDotNet
                     into.AddTag(tag);
                     resp.numTagsFound++;
                 }
-                resp.numTagsMem = into.Count;
             }
             return resp;
         }
