@@ -10,7 +10,7 @@ namespace RFID_LIB
     public class InventoryViewChart : UserControl
     {
         // Series colours in the order dotSeries0..5
-        public static readonly Color[] SeriesColors =
+        static readonly Color[] SeriesColors =
         {
             Color.FromArgb(65, 140, 240), Color.FromArgb(252, 180, 65), Color.FromArgb(224, 64, 10),
             Color.FromArgb(5, 100, 146), Color.FromArgb(191, 191, 191), Color.FromArgb(26, 59, 105)

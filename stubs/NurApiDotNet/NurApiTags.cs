@@ -47,7 +47,7 @@ namespace NurApiDotNet
 
             public uint Password(int offset)
             {
-                return (uint)(banks[0][offset] << 24 | banks[0][offset + 1] << 16 | banks[0][offset + 2] << 8 | banks[0][offset + 3]);
+                return BigEndian(banks[0], offset);
             }
 
             // Does the mask match the bank's bits from the given bit address on?
@@ -268,8 +268,12 @@ namespace NurApiDotNet
 
         uint GetPassword(int offset, uint passwd, bool secured, byte sBank, uint sAddress, int sMaskBitLength, byte[] sMask)
         {
-            byte[] b = Read(Singulate(sBank, sAddress, sMaskBitLength, sMask), passwd, secured, 0, (uint)offset / 2, 4);
-            return (uint)(b[0] << 24 | b[1] << 16 | b[2] << 8 | b[3]);
+            return BigEndian(Read(Singulate(sBank, sAddress, sMaskBitLength, sMask), passwd, secured, 0, (uint)offset / 2, 4), 0);
+        }
+
+        static uint BigEndian(byte[] b, int offset)
+        {
+            return (uint)(b[offset] << 24 | b[offset + 1] << 16 | b[offset + 2] << 8 | b[offset + 3]);
         }
 
         void SetPassword(int offset, uint passwd, bool secured, byte sBank, uint sAddress, int sMaskBitLength, byte[] sMask, uint newPasswd)
