@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using NurApiDotNet;
 using RFID_Demo;
 using RFID_LIB;
 using Xunit;
@@ -63,6 +64,11 @@ public class InventoryTests
 
                 Assert.Equal(5, f.hNur.GetModuleSetup().inventoryQ);
                 Assert.Equal(3, f.hNur.GetModuleSetup().txLevel);
+                Assert.Equal("24 dBm (251 mW)", otherTx.Text);
+
+                // a value the reader rejects fails the write and leaves the module's setup as it was
+                Assert.Throws<NurApiException>(() => NurWatcher.I.SetValue(NurWatcher.FIELD.TXLEVEL, 99));
+                Assert.Equal(3, f.hNur.localModuleSetup.txLevel);
                 Assert.Equal("24 dBm (251 mW)", otherTx.Text);
             }
             finally

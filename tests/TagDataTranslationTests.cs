@@ -49,12 +49,15 @@ public class TagDataTranslationTests
         Assert.Equal("Impinj", tid.Company);
         Assert.Equal("Monza 4QT", tid.TagModel);
         Assert.Equal(new byte[] { 0x12, 0x34, 0x56, 0x78, 0x9A, 0xBC }, tid.XTID_Serial);
+        // model number with version bits set
+        Assert.Equal("EM4325", new TIDTag(new byte[] { 0xE2, 0x00, 0xB0, 0x41, 0, 0, 0, 0 }).TagModel);
     }
 
     public static IEnumerable<object[]> BadInput()
     {
         yield return new object[] { (Action)(() => new EPCTagEngine("3074257")), EPCTagEngineException.Error_StrDataWrongLength };
         yield return new object[] { (Action)(() => new EPCTagEngine("3G74")), EPCTagEngineException.Error_UnencodableChars };
+        yield return new object[] { (Action)(() => new EPCTagEngine("2F320636167657900000162E")), EPCTagEngineException.Error_UnencodableChars };
         yield return new object[] { (Action)(() => new EPCTagEngine("FF74257BF7194E4000001A85")), EPCTagEngineException.Error_Unknown_Scheme };
         yield return new object[] { (Action)(() => new EPCTagEngine("307C257BF7194E4000001A85")), EPCTagEngineException.Error_Invalid_Partition };
         yield return new object[] { (Action)(() => new EPCTagEngine("3074257BF7194E40")), EPCTagEngineException.Error_DataTooShort };

@@ -35,6 +35,9 @@ public class TagMemoryTests
 
             Assert.Contains("Kill password:      55667788", View(screen, "pwdView"));
             Assert.Contains("Access password:    11223344", View(screen, "pwdView"));
+            PWDTag pwd = new PWDTag();
+            pwd.ParsePWD(f.hNur.tagDataContent.pwdData);
+            Assert.Equal(new uint[] { 0x55667788, 0x11223344 }, new[] { pwd.KillPasswd, pwd.AccessPasswd });
             Assert.Contains("Tag URI:            urn:epc:tag:giai-96:1.0614141.211106232533115", View(screen, "epcView"));
             Assert.Contains("Manufacturer:       NXP Semiconductors", View(screen, "tidView"));
             Assert.Contains("Model:              G2iL", View(screen, "tidView"));

@@ -73,13 +73,24 @@ namespace RFID_Demo
         }
 
         // Choices made here by the program don't raise SelectedIndexChanged; the user's do, after
-        // the choice has been written to the reader.
+        // the choice has been written to the reader. A choice the reader rejects is shown and undone.
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             if (updating)
                 return;
             if (AutoUpdateNurModule && NurWatcher.I.IsConnected && SelectedIndex >= 0)
-                NurWatcher.I.SetValue(field, NurValue);
+            {
+                try
+                {
+                    NurWatcher.I.SetValue(field, NurValue);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Program.appName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    NurValue = NurWatcher.I.GetValue(field);
+                    return;
+                }
+            }
             base.OnSelectedIndexChanged(e);
         }
     }

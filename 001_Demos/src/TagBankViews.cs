@@ -62,8 +62,8 @@ namespace RFID_Demo
                 return;
             PWDTag pwd = new PWDTag();
             pwd.ParsePWD(tdc.pwdData);
-            Line(sb, "Kill password", Util.ToHex(BitConverter.GetBytes(pwd.KillPasswd)));
-            Line(sb, "Access password", Util.ToHex(BitConverter.GetBytes(pwd.AccessPasswd)));
+            Line(sb, "Kill password", pwd.KillPasswd.ToString("X8"));
+            Line(sb, "Access password", pwd.AccessPasswd.ToString("X8"));
         }
     }
 

@@ -5,13 +5,6 @@ namespace RFID_Demo
     // Conversions between the tag's big-endian words and the system's integers.
     public static class Util
     {
-        public static UInt32 ConvertBigEndiaToSystemEndia(UInt32 value)
-        {
-            if (!BitConverter.IsLittleEndian)
-                return value;
-            return (value >> 24) | ((value >> 8) & 0xFF00) | ((value << 8) & 0xFF0000) | (value << 24);
-        }
-
         public static UInt32 ConvertBigEndiaToSystemEndia(byte[] bytes)
         {
             UInt32 value = 0;

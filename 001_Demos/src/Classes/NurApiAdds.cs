@@ -431,7 +431,10 @@ namespace RFID_Demo
                 }
             }
             catch (Exception)
-            {}
+            {
+                ReadModuleSetup();
+                throw;
+            }
         }
 
         public void WriteModuleSetup(int setupFlags)
@@ -444,7 +447,10 @@ namespace RFID_Demo
                 }
             }
             catch (Exception)
-            {}
+            {
+                ReadModuleSetup();
+                throw;
+            }
         }
 
         public string NurApiVersion

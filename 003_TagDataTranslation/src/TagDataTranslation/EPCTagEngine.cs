@@ -320,8 +320,8 @@ namespace DortaLix
                                             for (int i = 0; i < input.Length; i++)
                                             {
                                                 Char ch = input[i];
-                                                if ( ( ch < 0x41 && ch > 0x5A ) 
-                                                    && ( ch < 0x30 && ch > 0x39 )
+                                                if ( ( ch < 0x41 || ch > 0x5A ) 
+                                                    && ( ch < 0x30 || ch > 0x39 )
                                                     || ( ch == 0x49 || ch == 0x4F ) )
                                                 {
                                                     throw new EPCTagEngineException("String contains un-encodable characters", EPCTagEngineException.Error_UnencodableChars);

@@ -111,7 +111,7 @@ namespace DortaLix
                                             {
                                                 int tableEntry = TMN_Table[i].TMN & TMN_Table[i].VerMask;
 
-                                                if (TMN_Table[i].MDID == imdid && tableEntry == tmn)
+                                                if (TMN_Table[i].MDID == imdid && tableEntry == (tmn & TMN_Table[i].VerMask))
                                                     return (TMN_Table[i].TagModelName);
                                             }
 

@@ -54,9 +54,7 @@ namespace RFID_Demo
             int offset = 0;
 
             KillPasswd = (UInt32)ExtractBits(bits, ref offset, 32);
-            KillPasswd = Util.ConvertBigEndiaToSystemEndia(KillPasswd);
             AccessPasswd = (UInt32)ExtractBits(bits, ref offset, 32);
-            AccessPasswd = Util.ConvertBigEndiaToSystemEndia(AccessPasswd);
         }
     }
 }
