@@ -13,7 +13,7 @@ using Xunit;
 // and runs the tests' steps on that thread.
 static class App
 {
-    static readonly Lazy<MainFormWELBETO> form = new Lazy<MainFormWELBETO>(() =>
+    static readonly Lazy<MainForm> form = new Lazy<MainForm>(() =>
     {
         Thread ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
         ui.SetApartmentState(ApartmentState.STA);
@@ -25,7 +25,7 @@ static class App
 
     public static RfidReader Nur { get { return form.Value.hNur; } }
 
-    public static void Do(Action<MainFormWELBETO> steps)
+    public static void Do(Action<MainForm> steps)
     {
         Exception failure = null;
         form.Value.Invoke((MethodInvoker)(() =>
@@ -53,7 +53,7 @@ static class App
     public static T Show<T>() where T : Control
     {
         T screen = Find<T>(form.Value);
-        Find<MainTabWELBETO>(form.Value, t => t.Tag == screen).PerformClick();
+        Find<MainTab>(form.Value, t => t.Tag == screen).PerformClick();
         Application.DoEvents();
         return screen;
     }

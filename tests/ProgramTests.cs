@@ -46,7 +46,7 @@ public class ProgramTests
             Environment.SetEnvironmentVariable("NURAPI_STANDIN", "none");
             try
             {
-                typeof(MainFormWELBETO).GetMethod("MainFormWELBETO_Shown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                typeof(MainForm).GetMethod("MainForm_Shown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(f, new object[] { f, EventArgs.Empty });
                 Assert.EndsWith("No reader attached", File.ReadAllLines(ErrorLog.I.FileName).Last());
                 Assert.Equal("Not connected", App.Get<TabPage>(info, "pictureTab").Text);

@@ -51,7 +51,7 @@ namespace RFID_Demo
             this.Antenna = new System.Windows.Forms.ColumnHeader();
             this.columnSeen = new System.Windows.Forms.ColumnHeader();
             this.columnSeenPresent = new System.Windows.Forms.ColumnHeader();
-            this.imageList16WELBETO = new System.Windows.Forms.ImageList(this.components);
+            this.imageList16 = new System.Windows.Forms.ImageList(this.components);
             this.copyEPCToClipboardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -115,13 +115,13 @@ namespace RFID_Demo
             this.invList.Items.AddRange(new System.Windows.Forms.ListViewItem[] {
             listViewItem1,
             listViewItem2});
-            this.invList.LargeImageList = this.imageList16WELBETO;
+            this.invList.LargeImageList = this.imageList16;
             this.invList.Location = new System.Drawing.Point(0, 0);
             this.invList.Margin = new System.Windows.Forms.Padding(10);
             this.invList.Name = "invList";
             this.invList.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.invList.Size = new System.Drawing.Size(505, 315);
-            this.invList.SmallImageList = this.imageList16WELBETO;
+            this.invList.SmallImageList = this.imageList16;
             this.invList.TabIndex = 19;
             this.invList.UseCompatibleStateImageBehavior = false;
             this.invList.View = System.Windows.Forms.View.Details;
@@ -164,16 +164,16 @@ namespace RFID_Demo
             // 
             this.columnSeenPresent.Text = "Found %";
             // 
-            // imageList16WELBETO
+            // imageList16
             // 
-            this.imageList16WELBETO.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList16WELBETO.ImageStream")));
-            RFID_LIB.TagIcons.Fill(this.imageList16WELBETO, 16, RFID_LIB.TagIcons.Orange, RFID_LIB.TagIcons.Peach, RFID_LIB.TagIcons.Grey, RFID_LIB.TagIcons.Turquoise, RFID_LIB.TagIcons.Black);
-            this.imageList16WELBETO.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList16WELBETO.Images.SetKeyName(0, "Tag-icon-orange-WEB.png");
-            this.imageList16WELBETO.Images.SetKeyName(1, "Tag-icon-peach-WEB.png");
-            this.imageList16WELBETO.Images.SetKeyName(2, "Tag-icon-grey-WEB.png");
-            this.imageList16WELBETO.Images.SetKeyName(3, "Tag-icon-black-WEB.png");
-            this.imageList16WELBETO.Images.SetKeyName(4, "Tag-icon-turqoise-WEB.png");
+            this.imageList16.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList16.ImageStream")));
+            RFID_LIB.TagIcons.Fill(this.imageList16, 16, RFID_LIB.TagIcons.Orange, RFID_LIB.TagIcons.Peach, RFID_LIB.TagIcons.Grey, RFID_LIB.TagIcons.Turquoise, RFID_LIB.TagIcons.Black);
+            this.imageList16.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList16.Images.SetKeyName(0, "Tag-icon-orange-WEB.png");
+            this.imageList16.Images.SetKeyName(1, "Tag-icon-peach-WEB.png");
+            this.imageList16.Images.SetKeyName(2, "Tag-icon-grey-WEB.png");
+            this.imageList16.Images.SetKeyName(3, "Tag-icon-black-WEB.png");
+            this.imageList16.Images.SetKeyName(4, "Tag-icon-turqoise-WEB.png");
             // 
             // copyEPCToClipboardToolStripMenuItem
             // 
@@ -210,7 +210,7 @@ namespace RFID_Demo
         private System.Windows.Forms.ToolStripMenuItem clearListToolStripMenuItem;
         private System.Windows.Forms.ColumnHeader Antenna;
         private System.Windows.Forms.ToolStripMenuItem changeEPCToolStripMenuItem;
-        private System.Windows.Forms.ImageList imageList16WELBETO;
+        private System.Windows.Forms.ImageList imageList16;
         private System.Windows.Forms.ToolStripMenuItem copyEPCToClipboardToolStripMenuItem;
     }
 }

@@ -6,18 +6,18 @@ using System.Windows.Forms;
 namespace RFID_Demo
 {
     // The main window: a row of tab buttons over the screens, the reader connected at start.
-    public class MainFormWELBETO : Form
+    public class MainForm : Form
     {
         public RfidReader hNur;
 
         private readonly FlowLayoutPanel tabPanel = new FlowLayoutPanel();
         private readonly Panel screenPanel = new Panel();
-        private readonly List<MainTabWELBETO> tabs = new List<MainTabWELBETO>();
+        private readonly List<MainTab> tabs = new List<MainTab>();
         private Control shownScreen;
 
-        public MainFormWELBETO()
+        public MainForm()
         {
-            Name = "MainFormWELBETO";
+            Name = "MainForm";
             Text = Program.appName;
             Size = new Size(1024, 900);
             tabPanel.Dock = DockStyle.Top;
@@ -40,9 +40,9 @@ namespace RFID_Demo
             AddScreen("tabSensors", new Sensors());
             Lang.TranslateContainer(this);
 
-            Load += MainFormWELBETO_Load;
-            Shown += MainFormWELBETO_Shown;
-            FormClosing += MainFormWELBETO_FormClosing;
+            Load += MainForm_Load;
+            Shown += MainForm_Shown;
+            FormClosing += MainForm_FormClosing;
         }
 
         private void AddScreen(string tabName, Control screen)
@@ -51,7 +51,7 @@ namespace RFID_Demo
             screen.Visible = false;
             screenPanel.Controls.Add(screen);
 
-            MainTabWELBETO tab = new MainTabWELBETO();
+            MainTab tab = new MainTab();
             tab.Name = tabName;
             tab.Text = tabName;
             tab.Tag = screen;
@@ -60,12 +60,12 @@ namespace RFID_Demo
             tabs.Add(tab);
         }
 
-        private void MainFormWELBETO_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             tabs[0].Checked = true;
         }
 
-        private void MainFormWELBETO_Shown(object sender, EventArgs e)
+        private void MainForm_Shown(object sender, EventArgs e)
         {
             try
             {
@@ -79,7 +79,7 @@ namespace RFID_Demo
 
         private void Tab_CheckedChanged(object sender, EventArgs e)
         {
-            MainTabWELBETO tab = (MainTabWELBETO)sender;
+            MainTab tab = (MainTab)sender;
             if (!tab.Checked)
                 return;
             if (shownScreen != null)
@@ -106,7 +106,7 @@ namespace RFID_Demo
             }
         }
 
-        private void MainFormWELBETO_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             hNur.StopAsyncInventory();
             hNur.Disconnect();

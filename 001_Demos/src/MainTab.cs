@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace RFID_Demo
 {
-    public class MainTabWELBETO : RadioButton
+    public class MainTab : RadioButton
     {
         Image _imageNormal;
         Image _imageChecked;
@@ -33,17 +33,17 @@ namespace RFID_Demo
             this.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.ForeColor = System.Drawing.Color.White;
             this.Location = new System.Drawing.Point(506, 31);
-            this.Name = "welbetoButton1";
+            this.Name = "mainTab1";
             this.Size = new System.Drawing.Size(93, 86);
             this.TabStop = true;
             this.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.UseVisualStyleBackColor = true;
-            this.MouseLeave += new System.EventHandler(this.WelbetoTab_MouseLeave);
-            this.MouseEnter += new System.EventHandler(this.WelbetoTab_MouseEnter);
-            this.CheckedChanged += new System.EventHandler(this.WelbetoTab_CheckedChanged);
+            this.MouseLeave += new System.EventHandler(this.MainTab_MouseLeave);
+            this.MouseEnter += new System.EventHandler(this.MainTab_MouseEnter);
+            this.CheckedChanged += new System.EventHandler(this.MainTab_CheckedChanged);
             this.ResumeLayout(false);
         }
-        public MainTabWELBETO()
+        public MainTab()
         {
             InitializeComponent();
         }
@@ -118,7 +118,7 @@ namespace RFID_Demo
             }
         }
 
-        private void WelbetoTab_CheckedChanged(object sender, System.EventArgs e)
+        private void MainTab_CheckedChanged(object sender, System.EventArgs e)
         {
             if (Checked)
                 UpdateImage(LastState.Checked);
@@ -126,7 +126,7 @@ namespace RFID_Demo
                 UpdateImage(LastState.Normal);
         }
 
-        private void WelbetoTab_MouseEnter(object sender, System.EventArgs e)
+        private void MainTab_MouseEnter(object sender, System.EventArgs e)
         {
             if (!Checked)
                 UpdateImage(LastState.MouseOver);
@@ -134,7 +134,7 @@ namespace RFID_Demo
                 UpdateImage(LastState.Checked);
         }
 
-        private void WelbetoTab_MouseLeave(object sender, System.EventArgs e)
+        private void MainTab_MouseLeave(object sender, System.EventArgs e)
         {
             if (!Checked)
                 UpdateImage(LastState.Normal);

@@ -6,9 +6,9 @@ namespace RFID_Demo
 {
     static class Program
     {
-        static MainFormWELBETO mf = null;
+        static MainForm mf = null;
 
-        public static MainFormWELBETO mainform
+        public static MainForm mainform
         {
             get
             {
@@ -52,7 +52,7 @@ namespace RFID_Demo
 
             try
             {
-                mf = new MainFormWELBETO();
+                mf = new MainForm();
 
                 Application.Run(mf);
             }

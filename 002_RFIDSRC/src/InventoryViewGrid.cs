@@ -355,8 +355,8 @@ namespace RFID_LIB
             this.cSVToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyEPCToClipboardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.clearListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.imageList64WELBETO = new System.Windows.Forms.ImageList(this.components);
-            this.imageList32WELBETO = new System.Windows.Forms.ImageList(this.components);
+            this.imageList64Tags = new System.Windows.Forms.ImageList(this.components);
+            this.imageList32Tags = new System.Windows.Forms.ImageList(this.components);
             this.imageList32 = new System.Windows.Forms.ImageList(this.components);
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.invGrid = new DbListView();
@@ -405,27 +405,27 @@ namespace RFID_LIB
             this.clearListToolStripMenuItem.Text = "Clear List";
             this.clearListToolStripMenuItem.Click += new System.EventHandler(this.clearListToolStripMenuItem_Click);
             // 
-            // imageList64WELBETO
+            // imageList64Tags
             // 
-            this.imageList64WELBETO.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList64WELBETO.ImageStream")));
-            TagIcons.Fill(this.imageList64WELBETO, 64, TagIcons.Orange, TagIcons.Peach, TagIcons.Grey, TagIcons.Black, TagIcons.Turquoise);
-            this.imageList64WELBETO.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList64WELBETO.Images.SetKeyName(0, "Tag-icon-orange-64px-WEB.png");
-            this.imageList64WELBETO.Images.SetKeyName(1, "Tag-icon-peach-64px-WEB.png");
-            this.imageList64WELBETO.Images.SetKeyName(2, "Tag-icon-grey-64px-WEB.png");
-            this.imageList64WELBETO.Images.SetKeyName(3, "Tag-icon-black-64px-WEB.png");
-            this.imageList64WELBETO.Images.SetKeyName(4, "Tag-icon-turqoise-64px-WEB.png");
+            this.imageList64Tags.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList64Tags.ImageStream")));
+            TagIcons.Fill(this.imageList64Tags, 64, TagIcons.Orange, TagIcons.Peach, TagIcons.Grey, TagIcons.Black, TagIcons.Turquoise);
+            this.imageList64Tags.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList64Tags.Images.SetKeyName(0, "Tag-icon-orange-64px-WEB.png");
+            this.imageList64Tags.Images.SetKeyName(1, "Tag-icon-peach-64px-WEB.png");
+            this.imageList64Tags.Images.SetKeyName(2, "Tag-icon-grey-64px-WEB.png");
+            this.imageList64Tags.Images.SetKeyName(3, "Tag-icon-black-64px-WEB.png");
+            this.imageList64Tags.Images.SetKeyName(4, "Tag-icon-turqoise-64px-WEB.png");
             // 
-            // imageList32WELBETO
+            // imageList32Tags
             // 
-            this.imageList32WELBETO.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList32WELBETO.ImageStream")));
-            TagIcons.Fill(this.imageList32WELBETO, 32, TagIcons.Orange, TagIcons.Peach, TagIcons.Grey, TagIcons.Turquoise, TagIcons.Black);
-            this.imageList32WELBETO.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList32WELBETO.Images.SetKeyName(0, "Tag-icon-orange-WEB.png");
-            this.imageList32WELBETO.Images.SetKeyName(1, "Tag-icon-peach-WEB.png");
-            this.imageList32WELBETO.Images.SetKeyName(2, "Tag-icon-grey-WEB.png");
-            this.imageList32WELBETO.Images.SetKeyName(3, "Tag-icon-turqoise-WEB.png");
-            this.imageList32WELBETO.Images.SetKeyName(4, "Tag-icon-black-WEB.png");
+            this.imageList32Tags.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList32Tags.ImageStream")));
+            TagIcons.Fill(this.imageList32Tags, 32, TagIcons.Orange, TagIcons.Peach, TagIcons.Grey, TagIcons.Turquoise, TagIcons.Black);
+            this.imageList32Tags.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList32Tags.Images.SetKeyName(0, "Tag-icon-orange-WEB.png");
+            this.imageList32Tags.Images.SetKeyName(1, "Tag-icon-peach-WEB.png");
+            this.imageList32Tags.Images.SetKeyName(2, "Tag-icon-grey-WEB.png");
+            this.imageList32Tags.Images.SetKeyName(3, "Tag-icon-turqoise-WEB.png");
+            this.imageList32Tags.Images.SetKeyName(4, "Tag-icon-black-WEB.png");
             // 
             // imageList32
             // 
@@ -458,14 +458,14 @@ namespace RFID_LIB
             this.invGrid.Items.AddRange(new System.Windows.Forms.ListViewItem[] {
             listViewItem1,
             listViewItem2});
-            this.invGrid.LargeImageList = this.imageList64WELBETO;
+            this.invGrid.LargeImageList = this.imageList64Tags;
             this.invGrid.Location = new System.Drawing.Point(0, 0);
             this.invGrid.Margin = new System.Windows.Forms.Padding(10);
             this.invGrid.Name = "invGrid";
             this.invGrid.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.invGrid.ShowItemToolTips = true;
             this.invGrid.Size = new System.Drawing.Size(505, 315);
-            this.invGrid.SmallImageList = this.imageList32WELBETO;
+            this.invGrid.SmallImageList = this.imageList32Tags;
             this.invGrid.Sorting = System.Windows.Forms.SortOrder.Ascending;
             this.invGrid.TabIndex = 19;
             this.invGrid.UseCompatibleStateImageBehavior = false;
@@ -503,8 +503,8 @@ namespace RFID_LIB
         private System.Windows.Forms.ToolStripMenuItem cSVToolStripMenuItem;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.ToolStripMenuItem clearListToolStripMenuItem;
-        private System.Windows.Forms.ImageList imageList64WELBETO;
-        private System.Windows.Forms.ImageList imageList32WELBETO;
+        private System.Windows.Forms.ImageList imageList64Tags;
+        private System.Windows.Forms.ImageList imageList32Tags;
         private System.Windows.Forms.ToolStripMenuItem copyEPCToClipboardToolStripMenuItem;
     }
 }

@@ -227,7 +227,7 @@ namespace RFID_LIB
         private SaveFileDialog saveFileDialog1;
         private ToolStripMenuItem clearListToolStripMenuItem;
         private ColumnHeader Antenna;
-        private ImageList imageList16WELBETO;
+        private ImageList imageList16;
         private ToolStripMenuItem copyEPCToClipboardToolStripMenuItem;
 
         protected override void Dispose(bool disposing)
@@ -249,7 +249,7 @@ namespace RFID_LIB
             this.cSVToolStripMenuItem = new ToolStripMenuItem();
             this.clearListToolStripMenuItem = new ToolStripMenuItem();
             this.saveFileDialog1 = new SaveFileDialog();
-            this.imageList16WELBETO = new ImageList(this.components);
+            this.imageList16 = new ImageList(this.components);
             this.invList = new DbListView();
             this.columnTag = new ColumnHeader();
             this.columnPC = new ColumnHeader();
@@ -289,16 +289,16 @@ namespace RFID_LIB
             this.saveFileDialog1.Filter = "CSV files (*.csv)|";
             this.saveFileDialog1.FilterIndex = 0;
             // 
-            // imageList16WELBETO
+            // imageList16
             // 
-            this.imageList16WELBETO.ImageStream = ((ImageListStreamer)(resources.GetObject("imageList16WELBETO.ImageStream")));
-            RFID_LIB.TagIcons.Fill(this.imageList16WELBETO, 16, RFID_LIB.TagIcons.Orange, RFID_LIB.TagIcons.Peach, RFID_LIB.TagIcons.Grey, RFID_LIB.TagIcons.Turquoise, RFID_LIB.TagIcons.Black);
-            this.imageList16WELBETO.TransparentColor = Color.Transparent;
-            this.imageList16WELBETO.Images.SetKeyName(0, "Tag-icon-orange-WEB.png");
-            this.imageList16WELBETO.Images.SetKeyName(1, "Tag-icon-peach-WEB.png");
-            this.imageList16WELBETO.Images.SetKeyName(2, "Tag-icon-grey-WEB.png");
-            this.imageList16WELBETO.Images.SetKeyName(3, "Tag-icon-turqoise-WEB.png");
-            this.imageList16WELBETO.Images.SetKeyName(4, "Tag-icon-black-WEB.png");
+            this.imageList16.ImageStream = ((ImageListStreamer)(resources.GetObject("imageList16.ImageStream")));
+            RFID_LIB.TagIcons.Fill(this.imageList16, 16, RFID_LIB.TagIcons.Orange, RFID_LIB.TagIcons.Peach, RFID_LIB.TagIcons.Grey, RFID_LIB.TagIcons.Turquoise, RFID_LIB.TagIcons.Black);
+            this.imageList16.TransparentColor = Color.Transparent;
+            this.imageList16.Images.SetKeyName(0, "Tag-icon-orange-WEB.png");
+            this.imageList16.Images.SetKeyName(1, "Tag-icon-peach-WEB.png");
+            this.imageList16.Images.SetKeyName(2, "Tag-icon-grey-WEB.png");
+            this.imageList16.Images.SetKeyName(3, "Tag-icon-turqoise-WEB.png");
+            this.imageList16.Images.SetKeyName(4, "Tag-icon-black-WEB.png");
             // 
             // invList
             // 
@@ -319,13 +319,13 @@ namespace RFID_LIB
             this.invList.Items.AddRange(new ListViewItem[] {
             listViewItem1,
             listViewItem2});
-            this.invList.LargeImageList = this.imageList16WELBETO;
+            this.invList.LargeImageList = this.imageList16;
             this.invList.Location = new Point(0, 0);
             this.invList.Margin = new Padding(10);
             this.invList.Name = "invList";
             this.invList.RightToLeft = RightToLeft.No;
             this.invList.Size = new Size(505, 315);
-            this.invList.SmallImageList = this.imageList16WELBETO;
+            this.invList.SmallImageList = this.imageList16;
             this.invList.TabIndex = 19;
             this.invList.UseCompatibleStateImageBehavior = false;
             this.invList.View = View.Details;
