@@ -39,8 +39,7 @@ namespace RFID_Demo
 
         static public string Text(string containerName, string trName)
         {
-            Translator.TranslationEntry container = tr.TranslateString(containerName, trName, langLang);
-            return container.Text;
+            return tr.TranslateString(containerName, trName, langLang).Text;
         }
 
         static public void RefreshLanguage()

@@ -134,7 +134,7 @@ namespace RFID_Demo
 
         private void RfidReader_PeriodicInventoryEvent(Object sender, PeriodicInventoryEventArgs e)
         {
-            if (usedInventory == 0)
+            if (usedInventory == (int)usedInventoryState.SIMPLE)
             {
                 StopAsyncInventory();
             }
@@ -153,7 +153,7 @@ namespace RFID_Demo
 
         private void RfidReader_InventoryStreamEvent(Object sender, InventoryStreamEventArgs e)
         {
-            if (usedInventory == 0)
+            if (usedInventory == (int)usedInventoryState.SIMPLE)
             {
                 StopAsyncInventory();
             }
@@ -304,7 +304,7 @@ namespace RFID_Demo
             _inventoryRunning = true;
 
             if (runningDelegate != null)
-                mainForm.BeginInvoke(new EasyNurDelegate(runningDelegate), this, this);
+                mainForm.BeginInvoke(runningDelegate, this, this);
             
             try
             {
@@ -316,7 +316,7 @@ namespace RFID_Demo
                 if (regionInfo.regionId != 7)
                     tagContainer.InitFreq(regionInfo);
 
-                if (_inventoryStream && _usedInventory == 1)
+                if (_inventoryStream && _usedInventory == (int)usedInventoryState.FOREVER)
                 {
                     OpFlags |= 2;
                     StartInventoryStream();
@@ -338,7 +338,7 @@ namespace RFID_Demo
                 if ( IsAsyncInventoryRunning() )
                 {
 
-                    if (_inventoryStream && _usedInventory == 1) 
+                    if (_inventoryStream && _usedInventory == (int)usedInventoryState.FOREVER) 
                     {
                         StopInventoryStream();
                     }
@@ -357,7 +357,7 @@ namespace RFID_Demo
             {
                 if (mainForm.InvokeRequired)
                 {
-                    mainForm.BeginInvoke(new EasyNurDelegate(stoppedDelegate), this, this);
+                    mainForm.BeginInvoke(stoppedDelegate, this, this);
                 }
                 else
                 {
@@ -468,8 +468,7 @@ namespace RFID_Demo
         {
             get {
                 try {
-                    Assembly ASSEMBLY = Assembly.LoadFrom("NurApiDotNet.dll");
-                    return ASSEMBLY.GetName().Version.ToString();
+                    return Assembly.LoadFrom("NurApiDotNet.dll").GetName().Version.ToString();
                 } catch ( Exception) {
                     return "unknown";
                 }

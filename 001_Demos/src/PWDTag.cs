@@ -9,7 +9,7 @@ namespace RFID_Demo
         public UInt32 AccessPasswd;
 
         private byte[] _PWDData;
-        public byte[] TIDData
+        public byte[] PWDData
         {
             get { return _PWDData; }
             set { _PWDData = value; }

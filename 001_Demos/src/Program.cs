@@ -28,7 +28,7 @@ namespace RFID_Demo
         {
             get
             {
-                return Application.CompanyName.ToString() + " " + Application.ProductName.ToString();
+                return Application.CompanyName + " " + Application.ProductName;
             }
         }
 

@@ -47,7 +47,7 @@ namespace RFID_Demo
         private System.Windows.Forms.Label sbAddrBitsLabel;
         private System.Windows.Forms.Label sbBitLenBitsLabel;
         private System.Windows.Forms.Label sbMaskHexLabel;
-        private System.Windows.Forms.Label cbPasswdDecLabel;
+        private System.Windows.Forms.Label cbPasswdHexLabel;
         private System.Windows.Forms.Button readTagBtn;
         private Be.Windows.Forms.HexBox cbPasswd;
         private System.Windows.Forms.Label adLinkFreq;
@@ -99,7 +99,7 @@ namespace RFID_Demo
             readTagBtn.Text = "Read Tag";
         }
 
-        private void SubFormAdvTest_Load(object sender, EventArgs e)
+        private void SubFormWriteTag_Load(object sender, EventArgs e)
         {
             cbUsePasswd.Checked = false;
             sbUseSingulation.Checked = false;
@@ -178,7 +178,7 @@ namespace RFID_Demo
             hNur.RefreshListOfTags();
         }
 
-        #region AccyCtrl
+        #region AccessCtrl
 
         private void cbUsePasswd_CheckedChanged(object sender, EventArgs e)
         {
@@ -186,7 +186,7 @@ namespace RFID_Demo
             hNur.singulation.secured = newVal;
             cbPasswdLabel.Enabled = newVal;
             cbPasswd.Enabled = newVal;
-            cbPasswdDecLabel.Enabled = newVal;
+            cbPasswdHexLabel.Enabled = newVal;
         }
 
         private void sbUseSingulation_CheckedChanged(object sender, EventArgs e)
@@ -346,7 +346,7 @@ namespace RFID_Demo
             this.sbAddrBitsLabel = new System.Windows.Forms.Label();
             this.sbBitLenBitsLabel = new System.Windows.Forms.Label();
             this.sbMaskHexLabel = new System.Windows.Forms.Label();
-            this.cbPasswdDecLabel = new System.Windows.Forms.Label();
+            this.cbPasswdHexLabel = new System.Windows.Forms.Label();
             this.readTagBtn = new System.Windows.Forms.Button();
             this.cbPasswd = new Be.Windows.Forms.HexBox();
             this.baseTLP.SuspendLayout();
@@ -809,7 +809,7 @@ namespace RFID_Demo
             this.accessCtrlTLP.Controls.Add(this.sbAddrBitsLabel, 2, 5);
             this.accessCtrlTLP.Controls.Add(this.sbBitLenBitsLabel, 2, 7);
             this.accessCtrlTLP.Controls.Add(this.sbMaskHexLabel, 2, 6);
-            this.accessCtrlTLP.Controls.Add(this.cbPasswdDecLabel, 2, 2);
+            this.accessCtrlTLP.Controls.Add(this.cbPasswdHexLabel, 2, 2);
             this.accessCtrlTLP.Controls.Add(this.readTagBtn, 3, 6);
             this.accessCtrlTLP.Controls.Add(this.cbPasswd, 1, 2);
             this.accessCtrlTLP.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1016,16 +1016,16 @@ namespace RFID_Demo
             this.sbMaskHexLabel.Text = "hex";
             this.sbMaskHexLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // cbPasswdDecLabel
+            // cbPasswdHexLabel
             // 
-            this.cbPasswdDecLabel.AutoSize = true;
-            this.cbPasswdDecLabel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cbPasswdDecLabel.Location = new System.Drawing.Point(247, 58);
-            this.cbPasswdDecLabel.Name = "cbPasswdDecLabel";
-            this.cbPasswdDecLabel.Size = new System.Drawing.Size(54, 26);
-            this.cbPasswdDecLabel.TabIndex = 27;
-            this.cbPasswdDecLabel.Text = "hex";
-            this.cbPasswdDecLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cbPasswdHexLabel.AutoSize = true;
+            this.cbPasswdHexLabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbPasswdHexLabel.Location = new System.Drawing.Point(247, 58);
+            this.cbPasswdHexLabel.Name = "cbPasswdHexLabel";
+            this.cbPasswdHexLabel.Size = new System.Drawing.Size(54, 26);
+            this.cbPasswdHexLabel.TabIndex = 27;
+            this.cbPasswdHexLabel.Text = "hex";
+            this.cbPasswdHexLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // readTagBtn
             // 
@@ -1062,7 +1062,7 @@ namespace RFID_Demo
             this.Margin = new System.Windows.Forms.Padding(5);
             this.Name = "SubFormWriteTag";
             this.Size = new System.Drawing.Size(946, 760);
-            this.Load += new System.EventHandler(this.SubFormAdvTest_Load);
+            this.Load += new System.EventHandler(this.SubFormWriteTag_Load);
             this.baseTLP.ResumeLayout(false);
             this.baseTLP.PerformLayout();
             this.titleTLP.ResumeLayout(false);

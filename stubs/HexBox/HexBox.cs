@@ -1,5 +1,5 @@
 // STAND-IN: not the Be.Windows.Forms.HexBox library; a small hex text box with the members this
-// project calls (SubFormWriteTag: FixedSizeInBytes, MaxSizeInBytes, Value, and the TextBox's own
+// project calls (SubFormWriteTag, FormChangeEPC: FixedSizeInBytes, MaxSizeInBytes, Value, and the TextBox's own
 // Text/TextChanged and layout properties).
 using System;
 using System.Collections.Generic;

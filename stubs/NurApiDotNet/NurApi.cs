@@ -105,7 +105,6 @@ namespace NurApiDotNet
             readonly List<Tag> tags = new List<Tag>();
 
             public int Count { get { return tags.Count; } }
-            public Tag this[int index] { get { return tags[index]; } }
 
             // A tag already stored (same EPC) is updated; returns true when the tag is new.
             public bool AddTag(Tag tag)
