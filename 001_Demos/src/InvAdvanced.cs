@@ -67,8 +67,8 @@ namespace RFID_Demo
         private void OnInventoryStarted(object sender, RfidReader e)
         {
             invBtn.Text = Lang.Text(Name, "adStop");
-            adSingleRead.Enabled = hNur.usedInventory == 0;
-            adContRead.Enabled = hNur.usedInventory == 1;
+            adSingleRead.Enabled = hNur.usedInventory == (int)RfidReader.usedInventoryState.SIMPLE;
+            adContRead.Enabled = hNur.usedInventory == (int)RfidReader.usedInventoryState.FOREVER;
         }
         private void OnInventoryStopped(object sender, RfidReader e)
         {
@@ -89,11 +89,11 @@ namespace RFID_Demo
             {
                 if (adSingleRead.Checked)
                 {
-                    hNur.usedInventory = 0;
+                    hNur.usedInventory = (int)RfidReader.usedInventoryState.SIMPLE;
                 }
                 else
                 {
-                    hNur.usedInventory = 1;
+                    hNur.usedInventory = (int)RfidReader.usedInventoryState.FOREVER;
                 }
                 hNur.tagContainer.Clear();
                 hNur.tagContainer.SetTimeStamp(hNur.GetTimestamp());

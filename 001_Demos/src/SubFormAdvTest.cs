@@ -39,7 +39,7 @@ namespace RFID_Demo
             this.titleDesc = new System.Windows.Forms.Label();
             this.settingsTabCtrl = new System.Windows.Forms.TabControl();
             this.setAdvancedTab = new System.Windows.Forms.TabPage();
-            this.advancedPpanel = new System.Windows.Forms.Panel();
+            this.advancedPanel = new System.Windows.Forms.Panel();
             this.advancedTLP = new System.Windows.Forms.TableLayoutPanel();
             this.setAdvancedBody = new System.Windows.Forms.Label();
             this.setSensorTab = new System.Windows.Forms.TabPage();
@@ -117,7 +117,7 @@ namespace RFID_Demo
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
             this.settingsTabCtrl.SuspendLayout();
             this.setAdvancedTab.SuspendLayout();
-            this.advancedPpanel.SuspendLayout();
+            this.advancedPanel.SuspendLayout();
             this.advancedTLP.SuspendLayout();
             this.setSensorTab.SuspendLayout();
             this.sensorTLP.SuspendLayout();
@@ -244,7 +244,7 @@ namespace RFID_Demo
             // 
             // setAdvancedTab
             // 
-            this.setAdvancedTab.Controls.Add(this.advancedPpanel);
+            this.setAdvancedTab.Controls.Add(this.advancedPanel);
             this.setAdvancedTab.Location = new System.Drawing.Point(4, 22);
             this.setAdvancedTab.Name = "setAdvancedTab";
             this.setAdvancedTab.Size = new System.Drawing.Size(938, 124);
@@ -252,16 +252,16 @@ namespace RFID_Demo
             this.setAdvancedTab.Text = "setAdvancedTab";
             this.setAdvancedTab.UseVisualStyleBackColor = true;
             // 
-            // advancedPpanel
+            // advancedPanel
             // 
-            this.advancedPpanel.AutoScroll = true;
-            this.advancedPpanel.Controls.Add(this.advancedTLP);
-            this.advancedPpanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.advancedPpanel.Location = new System.Drawing.Point(0, 0);
-            this.advancedPpanel.Margin = new System.Windows.Forms.Padding(0);
-            this.advancedPpanel.Name = "advancedPpanel";
-            this.advancedPpanel.Size = new System.Drawing.Size(938, 124);
-            this.advancedPpanel.TabIndex = 4;
+            this.advancedPanel.AutoScroll = true;
+            this.advancedPanel.Controls.Add(this.advancedTLP);
+            this.advancedPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.advancedPanel.Location = new System.Drawing.Point(0, 0);
+            this.advancedPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.advancedPanel.Name = "advancedPanel";
+            this.advancedPanel.Size = new System.Drawing.Size(938, 124);
+            this.advancedPanel.TabIndex = 4;
             // 
             // advancedTLP
             // 
@@ -773,7 +773,7 @@ namespace RFID_Demo
             this.inventoryViewGrid.Size = new System.Drawing.Size(533, 368);
             this.inventoryViewGrid.Sort = 0;
             this.inventoryViewGrid.TabIndex = 11;
-            this.inventoryViewGrid.SelectedIndexChanged += new System.EventHandler(this.viewTab_SelectedIndexChanged);
+            this.inventoryViewGrid.SelectedIndexChanged += new System.EventHandler(this.inventoryView_SelectedIndexChanged);
             // 
             // invGridSetTitle
             // 
@@ -962,7 +962,7 @@ namespace RFID_Demo
             this.inventoryViewList.Name = "inventoryViewList";
             this.inventoryViewList.Size = new System.Drawing.Size(678, 418);
             this.inventoryViewList.TabIndex = 4;
-            this.inventoryViewList.SelectedIndexChanged += new System.EventHandler(this.viewTab_SelectedIndexChanged);
+            this.inventoryViewList.SelectedIndexChanged += new System.EventHandler(this.inventoryView_SelectedIndexChanged);
             // 
             // invListTitle
             // 
@@ -1281,7 +1281,7 @@ namespace RFID_Demo
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
             this.settingsTabCtrl.ResumeLayout(false);
             this.setAdvancedTab.ResumeLayout(false);
-            this.advancedPpanel.ResumeLayout(false);
+            this.advancedPanel.ResumeLayout(false);
             this.advancedTLP.ResumeLayout(false);
             this.advancedTLP.PerformLayout();
             this.setSensorTab.ResumeLayout(false);
@@ -1331,7 +1331,7 @@ namespace RFID_Demo
         private RFID_LIB.TagInfo tagInfo;
         private System.Windows.Forms.TabControl settingsTabCtrl;
         private System.Windows.Forms.TabPage setAdvancedTab;
-        private System.Windows.Forms.Panel advancedPpanel;
+        private System.Windows.Forms.Panel advancedPanel;
         private System.Windows.Forms.TableLayoutPanel advancedTLP;
         private System.Windows.Forms.Label setAdvancedBody;
         private InvAdvanced invAdvanced;
@@ -1603,7 +1603,7 @@ namespace RFID_Demo
             Update(hNur, null);
         }
 
-        private void viewTab_SelectedIndexChanged(object sender, EventArgs e)
+        private void inventoryView_SelectedIndexChanged(object sender, EventArgs e)
         {
             infoTabCtrl.SelectedIndex = 1;
         }

@@ -103,8 +103,8 @@ namespace RFID_Demo
         private void OnInventoryStarted(object sender, RfidReader e)
         {
             invBtn.Text = Lang.Text(Name, "easyStop");
-            setEasySingleRead.Enabled = hNur.usedInventory == 0;
-            setEasyContRead.Enabled = hNur.usedInventory == 1;
+            setEasySingleRead.Enabled = hNur.usedInventory == (int)RfidReader.usedInventoryState.SIMPLE;
+            setEasyContRead.Enabled = hNur.usedInventory == (int)RfidReader.usedInventoryState.FOREVER;
         }
         private void OnInventoryStopped(object sender, RfidReader e)
         {
@@ -142,12 +142,12 @@ namespace RFID_Demo
 
         private void setEasySingleRead_CheckedChanged(object sender, EventArgs e)
         {
-            hNur.usedInventory = 0;
+            hNur.usedInventory = (int)RfidReader.usedInventoryState.SIMPLE;
         }
 
         private void setEasyContRead_CheckedChanged(object sender, EventArgs e)
         {
-            hNur.usedInventory = 1;
+            hNur.usedInventory = (int)RfidReader.usedInventoryState.FOREVER;
         }
 
         private void SetInventorySettings()
@@ -160,7 +160,7 @@ namespace RFID_Demo
             easyModuleSetup.rxDecoding = 2;
 
             easyModuleSetup.selectedAntenna = -1;
-            easyModuleSetup.antennaMask = 1;
+            easyModuleSetup.antennaMask = (int)RfidReader.antennaMask.INTERNAL;
             easyModuleSetup.inventoryTarget = 0;
             easyModuleSetup.inventoryRounds = 0;
             easyModuleSetup.inventorySession = 0;
@@ -185,8 +185,8 @@ namespace RFID_Demo
 
             UpdateSettingsInfo();
 
-            if (setEasySingleRead.Checked) { hNur.usedInventory = 0; }
-            else { hNur.usedInventory = 1; }
+            if (setEasySingleRead.Checked) { hNur.usedInventory = (int)RfidReader.usedInventoryState.SIMPLE; }
+            else { hNur.usedInventory = (int)RfidReader.usedInventoryState.FOREVER; }
         }
 
         private void invBtn_Click(object sender, EventArgs e)

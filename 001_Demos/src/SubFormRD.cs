@@ -15,7 +15,7 @@ namespace RFID_Demo
         private RfidReader hNur;
         private TableLayoutPanel optionsTLP;
         private TabControl tabControl1;
-        private TabPage aboutTab;
+        private TabPage testTab;
         private TableLayoutPanel titleTLP;
         private PictureBox pictureBox4;
         private Label title;
@@ -33,7 +33,7 @@ namespace RFID_Demo
             Lang.UpdateLanguage += UpdateLanguage;
         }
 
-        private void SubFormRandD_Load(object sender, System.EventArgs e)
+        private void SubFormRD_Load(object sender, System.EventArgs e)
         {
             Update(hNur, null);
         }
@@ -83,7 +83,7 @@ namespace RFID_Demo
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SubFormRD));
             this.optionsTLP = new System.Windows.Forms.TableLayoutPanel();
             this.tabControl1 = new System.Windows.Forms.TabControl();
-            this.aboutTab = new System.Windows.Forms.TabPage();
+            this.testTab = new System.Windows.Forms.TabPage();
             this.testPanel = new RFID_Demo.NurPanelTest();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.nurReflectedPower = new RFID_Demo.NurReflectedPower();
@@ -93,7 +93,7 @@ namespace RFID_Demo
             this.titleDesc = new System.Windows.Forms.Label();
             this.optionsTLP.SuspendLayout();
             this.tabControl1.SuspendLayout();
-            this.aboutTab.SuspendLayout();
+            this.testTab.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.titleTLP.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
@@ -117,7 +117,7 @@ namespace RFID_Demo
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.aboutTab);
+            this.tabControl1.Controls.Add(this.testTab);
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControl1.Location = new System.Drawing.Point(0, 60);
@@ -127,16 +127,16 @@ namespace RFID_Demo
             this.tabControl1.Size = new System.Drawing.Size(516, 360);
             this.tabControl1.TabIndex = 3;
             // 
-            // aboutTab
+            // testTab
             // 
-            this.aboutTab.Controls.Add(this.testPanel);
-            this.aboutTab.Location = new System.Drawing.Point(4, 22);
-            this.aboutTab.Name = "aboutTab";
-            this.aboutTab.Padding = new System.Windows.Forms.Padding(3);
-            this.aboutTab.Size = new System.Drawing.Size(508, 334);
-            this.aboutTab.TabIndex = 0;
-            this.aboutTab.Text = "Nur Tests";
-            this.aboutTab.UseVisualStyleBackColor = true;
+            this.testTab.Controls.Add(this.testPanel);
+            this.testTab.Location = new System.Drawing.Point(4, 22);
+            this.testTab.Name = "testTab";
+            this.testTab.Padding = new System.Windows.Forms.Padding(3);
+            this.testTab.Size = new System.Drawing.Size(508, 334);
+            this.testTab.TabIndex = 0;
+            this.testTab.Text = "Nur Tests";
+            this.testTab.UseVisualStyleBackColor = true;
             // 
             // testPanel
             // 
@@ -235,12 +235,12 @@ namespace RFID_Demo
             this.Margin = new System.Windows.Forms.Padding(5);
             this.Name = "SubFormRD";
             this.Size = new System.Drawing.Size(516, 420);
-            this.Load += new System.EventHandler(this.SubFormRandD_Load);
+            this.Load += new System.EventHandler(this.SubFormRD_Load);
             this.optionsTLP.ResumeLayout(false);
             this.optionsTLP.PerformLayout();
             this.tabControl1.ResumeLayout(false);
-            this.aboutTab.ResumeLayout(false);
-            this.aboutTab.PerformLayout();
+            this.testTab.ResumeLayout(false);
+            this.testTab.PerformLayout();
             this.tabPage1.ResumeLayout(false);
             this.titleTLP.ResumeLayout(false);
             this.titleTLP.PerformLayout();
