@@ -59,7 +59,7 @@ namespace RFID_LIB
 
             if (inventoryDuration > 0)
             {
-                values.tagsPerSec = (uint)((decimal)values.tags / (decimal)inventoryDuration * (decimal)1000);
+                values.tagsPerSec = (uint)((decimal)values.tags / inventoryDuration * 1000);
                 tagsPerSec = values.tagsPerSec;
 
                 if (tagsPerSec > maxTagsPerSec)
@@ -132,7 +132,7 @@ namespace RFID_LIB
             }
 
             if (ticksSinceStart > 0)
-                tagsPerSec = (uint)((decimal)tags / (decimal)ticksSinceStart * (decimal)1000);
+                tagsPerSec = (uint)((decimal)tags / ticksSinceStart * 1000);
             else
                 tagsPerSec = 0;
 

@@ -90,7 +90,7 @@ namespace RFID_LIB
                 {
                     item = new TagItem(tag);
                     item.order = TagItems.Count + 1;
-                    item.lvitem.SubItems[0].Text = item.order.ToString();
+                    item.lvitem.SubItems[(int)ListViewItemNames.Column_Tag].Text = item.order.ToString();
                     TagItems.Add(item);
                     byEpc.Add(tag.GetEpcString(), item);
                 }

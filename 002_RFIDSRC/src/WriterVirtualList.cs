@@ -60,11 +60,11 @@ namespace RFID_LIB
         {
             if (_tagList != null)
             {
-                ListViewItem item = new ListViewItem(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[0].Text);
-                item.SubItems.Add(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[2].Text);
-                item.SubItems.Add(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[1].Text);
-                item.SubItems.Add(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[4].Text);
-                item.SubItems.Add(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[5].Text);
+                ListViewItem item = new ListViewItem(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[(int)ListViewItemNames.Column_Tag].Text);
+                item.SubItems.Add(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[(int)ListViewItemNames.Column_PC].Text);
+                item.SubItems.Add(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[(int)ListViewItemNames.Column_EPC].Text);
+                item.SubItems.Add(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[(int)ListViewItemNames.Column_RSSI].Text);
+                item.SubItems.Add(_tagList.TagItems[e.ItemIndex].lvitem.SubItems[(int)ListViewItemNames.Column_Antenna].Text);
                 item.ImageIndex = _tagList.TagItems[e.ItemIndex].lvitem.ImageIndex;
                 e.Item = item;
             }

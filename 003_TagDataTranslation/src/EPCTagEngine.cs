@@ -80,9 +80,7 @@ namespace DortaLix
 
         public  void                    SetScheme(byte hdr)
         {
-                                        TDTScheme scheme = GetSchemeForHeader(hdr);
-
-                                        mScheme = scheme;
+                                        mScheme = GetSchemeForHeader(hdr);
         }
 
         public  void                    SetSchemeByName(string name)
@@ -358,7 +356,7 @@ namespace DortaLix
                                         // check padding of the input string
                                         if (pad)
                                         {
-                                            PadStringBuilder(ref output, true, '0', Convert.ToInt32(segDigits));
+                                            PadStringBuilder(ref output, true, '0', segDigits);
                                         }
         }
 
@@ -447,11 +445,11 @@ namespace DortaLix
                                             }
                                             else if (GetSegmentEnc(i) == EPCTagEngine.ENC_ISO_646)
                                             {
-                                                StringBuilder unPadded7Bit = new StringBuilder(mSegments[i].ToString());
+                                                StringBuilder cage = new StringBuilder(mSegments[i].ToString());
 
-                                                PadStringBuilder (ref unPadded7Bit, true, ' ', 6);
+                                                PadStringBuilder (ref cage, true, ' ', 6);
 
-                                                array.InsertCage8BitInc(ref index, unPadded7Bit);
+                                                array.InsertCage8BitInc(ref index, cage);
                                             }
                                             else if (GetSegmentEnc(i) == EPCTagEngine.ENC_NUMERIC)
                                             {
@@ -528,9 +526,9 @@ namespace DortaLix
 
                                         for (int i = 0; i < 3; i++)
                                         {
-                                            int strLen = GetSegmentBits(i);
+                                            int segBits = GetSegmentBits(i);
 
-                                            if (strLen == 0)
+                                            if (segBits == 0)
                                                 continue;
                                             
                                             if (index >= data.BitLength)
@@ -538,12 +536,12 @@ namespace DortaLix
 
                                             if (GetSegmentEnc(i) == EPCTagEngine.ENC_7BIT)
                                             {
-                                                data.ExtractString7BitInc(ref index, strLen, ref str);
+                                                data.ExtractString7BitInc(ref index, segBits, ref str);
                                                 SetSegment(i, str);
                                             }
                                             else if (GetSegmentEnc(i) == EPCTagEngine.ENC_ISO_646)
                                             {
-                                                data.ExtractCage8BitInc(ref index, strLen, ref str);
+                                                data.ExtractCage8BitInc(ref index, segBits, ref str);
 
                                                 if (str[0] == ' ')
                                                 {
@@ -564,10 +562,10 @@ namespace DortaLix
                                             }
                                             else if (GetSegmentEnc(i) == EPCTagEngine.ENC_NUMERIC)
                                             {
-                                                string numStr = data.ExtractIntInc(ref index, strLen).ToString();
+                                                string numStr = data.ExtractIntInc(ref index, segBits).ToString();
                                                 
                                                 if (!numStr.StartsWith("1"))
-                                                    throw new EPCTagEngineException("Serial number member is invalid", EPCTagEngineException.Error_ServiceNumIsInvalid);
+                                                    throw new EPCTagEngineException("Serial number member is invalid", EPCTagEngineException.Error_SerialNumIsInvalid);
 
                                                 numStr = numStr.Remove(0, 1);
 
@@ -575,7 +573,7 @@ namespace DortaLix
                                             }
                                             else
                                             {
-                                                ulong val = data.ExtractIntInc(ref index, strLen);
+                                                ulong val = data.ExtractIntInc(ref index, segBits);
                                                 SetSegmentInt(i, val);
                                             }
                                         }

@@ -12,7 +12,7 @@ namespace DortaLix
         public const int Error_UnencodableChars     = 5;
         public const int Error_NumberTooLarge       = 6;
         public const int Error_DataTooShort         = 7;
-        public const int Error_ServiceNumIsInvalid  = 8;
+        public const int Error_SerialNumIsInvalid   = 8;
         public const int Error_StrDataWrongLength   = 9;
 
         // code indicating the specific error that occurred

@@ -15,7 +15,7 @@ namespace DortaLix
             if (null != eng)
             {
                 if (eng.GetHeader() != type)
-                    throw new EPCTagEngineException("Invalid tag type", 13);
+                    throw new EPCTagEngineException("Invalid tag type", EPCTagEngineErrorCodes.INVALID_TAG);
                 mEng = eng;
                 allocated = false;
             }
@@ -65,7 +65,7 @@ namespace DortaLix
 
             for (int i = 0; i < 3; i++)
             {
-                if (1 == mEng.GetSegmentEnc(i))
+                if (EPCTagEngine.ENC_7BIT == mEng.GetSegmentEnc(i))
                 {
                     EPCUtil.UnescapeString7Bit(mEng.GetSegment(i), ref fieldbuf);
                     barcode.Append(fieldbuf);
@@ -316,22 +316,21 @@ namespace DortaLix
         public override string BuildBarcode(bool includeSn, bool includeAi, bool includeCs)
         {
             System.Text.StringBuilder barcode = new System.Text.StringBuilder();
-            System.Text.StringBuilder bufferField = new System.Text.StringBuilder();
-            System.Text.StringBuilder gtin = new System.Text.StringBuilder();
+            System.Text.StringBuilder sscc = new System.Text.StringBuilder();
 
             //compute sscc from extension digit, company prefix and serial ref
-            gtin.Append(GetExtensionDigit());
-            gtin.Append(GetCompanyPrefix());
-            gtin.Append(GetSerialRef_NoExt());
+            sscc.Append(GetExtensionDigit());
+            sscc.Append(GetCompanyPrefix());
+            sscc.Append(GetSerialRef_NoExt());
 
             //add prefixing AI
             if (includeAi)
                 barcode.Append("00");
-            barcode.Append(gtin);
+            barcode.Append(sscc);
 
             //add checksum
             if (includeCs)
-                barcode.Append(EPCUtil.CalculateGTINChecksum(gtin));
+                barcode.Append(EPCUtil.CalculateGTINChecksum(sscc));
 
             return barcode.ToString();
         }
@@ -561,24 +560,24 @@ namespace DortaLix
         {
             System.Text.StringBuilder barcode = new System.Text.StringBuilder();
             System.Text.StringBuilder bufferField = new System.Text.StringBuilder();
-            System.Text.StringBuilder gtin = new System.Text.StringBuilder();
+            System.Text.StringBuilder grai = new System.Text.StringBuilder();
 
             if(GetSerial().Length == 0)
-                throw new EPCTagEngineException("Serial not present in tag data", 12);
+                throw new EPCTagEngineException("Serial not present in tag data", EPCTagEngineErrorCodes.SERIAL_MISSING);
 
             //compute grai from asset type and company prefix
-            gtin.Append(GetCompanyPrefix());
-            gtin.Append(GetAssetType());
+            grai.Append(GetCompanyPrefix());
+            grai.Append(GetAssetType());
 
             //add prefixing AI
             if (includeAi)
                 barcode.Append("8003");
             barcode.Append('0');
-            barcode.Append(gtin);
+            barcode.Append(grai);
 
             //add checksum
             if (includeCs)
-                barcode.Append(EPCUtil.CalculateGTINChecksum(gtin));
+                barcode.Append(EPCUtil.CalculateGTINChecksum(grai));
 
             //unescape serial while appending it
             EPCUtil.UnescapeString7Bit(GetSerial(), ref bufferField);
@@ -771,22 +770,21 @@ namespace DortaLix
         public override string BuildBarcode(bool includeSn, bool includeAi, bool includeCs)
         {
             System.Text.StringBuilder barcode = new System.Text.StringBuilder();
-            System.Text.StringBuilder bufferField = new System.Text.StringBuilder();
-            System.Text.StringBuilder gldi = new System.Text.StringBuilder();
+            System.Text.StringBuilder gsrn = new System.Text.StringBuilder();
 
             //compute gsrn from service ref and company prefix
-            gldi.Append(GetCompanyPrefix());
-            gldi.Append(GetServiceRef());
+            gsrn.Append(GetCompanyPrefix());
+            gsrn.Append(GetServiceRef());
 
 
             //add prefixing AI
             if (includeAi)
                 barcode.Append("8018");
-            barcode.Append(gldi);
+            barcode.Append(gsrn);
 
             //add checksum
             if (includeCs)
-                barcode.Append(EPCUtil.CalculateGTINChecksum(gldi));
+                barcode.Append(EPCUtil.CalculateGTINChecksum(gsrn));
 
             return barcode.ToString();
         }
@@ -882,11 +880,10 @@ namespace DortaLix
         public override string BuildBarcode(bool includeSn, bool includeAi, bool includeCs)
         {
             System.Text.StringBuilder barcode = new System.Text.StringBuilder();
-            System.Text.StringBuilder bufferField = new System.Text.StringBuilder();
             System.Text.StringBuilder gdti = new System.Text.StringBuilder();
 
             if (includeSn && (GetSerial().Length == 0))
-                throw new EPCTagEngineException("Serial not present in tag data", 12);
+                throw new EPCTagEngineException("Serial not present in tag data", EPCTagEngineErrorCodes.SERIAL_MISSING);
 
             //compute gdti from company prefix and doc type
             gdti.Append(GetCompanyPrefix());

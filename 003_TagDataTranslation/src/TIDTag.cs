@@ -45,7 +45,7 @@ namespace DortaLix
                                                                 if (!XTID_valid)
                                                                     throw new EPCTagEngineException("The XTID is not valid.");
 
-                                                                return (XTID & 0x400) != 0 ? true : false;
+                                                                return (XTID & 0x400) != 0;
                                                             }
                                     }
 
@@ -56,7 +56,7 @@ namespace DortaLix
                                                                 if (!XTID_valid)
                                                                     throw new EPCTagEngineException("The XTID is not valid.");
 
-                                                                return (XTID & 0x800) != 0 ? true : false;
+                                                                return (XTID & 0x800) != 0;
                                                             }
                                     }
 
@@ -68,7 +68,7 @@ namespace DortaLix
                                                                 if (!XTID_valid)
                                                                     throw new EPCTagEngineException("The XTID is not valid.");
 
-                                                                return (XTID & 0x1000) != 0 ? true : false;
+                                                                return (XTID & 0x1000) != 0;
                                                             }
                                     }
 
@@ -79,7 +79,7 @@ namespace DortaLix
                                                                 if (!XTID_valid)
                                                                     throw new EPCTagEngineException("The XTID is not valid.");
 
-                                                                return (XTID & 0xE000) != 0 ? true : false;
+                                                                return (XTID & 0xE000) != 0;
                                                             }
                                     }
 
