@@ -87,12 +87,15 @@ public class InventoryTests
             App.Get<TabControl>(adv, "viewTabCtrl").SelectedIndex = 1;
             App.SingleRead();
             string file = Path.GetTempFileName();
-            ListViewToCSVClass.ListViewToCSV(App.Get<ListView>(App.Get<InventoryVirtualList>(adv, "inventoryViewList"), "invList"), file);
+            ListView list = App.Get<ListView>(App.Get<InventoryVirtualList>(adv, "inventoryViewList"), "invList");
+            ListViewToCSVClass.ListViewToCSV(list, file);
 
             string[] lines = File.ReadAllLines(file);
             Assert.Equal("\"Tag #\",\"EPC (Hex)\",\"PC (Hex)\",\"Timestamp\",\"RSSI\",\"Antenna\",\"Found\",\"Found %\"", lines[0]);
             Assert.Equal(5, lines.Length);
             Assert.StartsWith("\"1\",\"" + App.Sgtin + "\",\"3000\",", lines[1]);
+            // a file that can't be written is told, and the program goes on
+            Assert.Single(App.Messages(() => ListViewToCSVClass.ListViewToCSV(list, file + ".missing/tags.csv")));
         });
     }
 }

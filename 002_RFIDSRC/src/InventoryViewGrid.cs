@@ -438,7 +438,7 @@ namespace RFID_LIB
             // 
             // saveFileDialog1
             // 
-            this.saveFileDialog1.Filter = "CSV files (*.csv)|";
+            this.saveFileDialog1.Filter = "CSV files (*.csv)|*.csv";
             this.saveFileDialog1.FilterIndex = 0;
             // 
             // invGrid

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Text;
@@ -10,7 +11,14 @@ public class ListViewToCSVClass
 	    WriteColumnCSVRow(result, listView.Columns);
 	    WriteItemCSVRow(result, listView.Items);
 
-	    File.WriteAllText(filePath, result.ToString());
+	    try
+	    {
+	        File.WriteAllText(filePath, result.ToString());
+	    }
+	    catch (Exception ex)
+	    {
+	        MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+	    }
 	}
 	
     private static void WriteColumnCSVRow(StringBuilder result, ListView.ColumnHeaderCollection column) 
@@ -21,7 +29,7 @@ public class ListViewToCSVClass
 		    if (!firstCell)
 			    result.Append(",");
 		    firstCell = false;
-		    result.Append(string.Format("\"{0}\"", column[columnCount].Text));
+		    result.Append(string.Format("\"{0}\"", column[columnCount].Text.Replace("\"", "\"\"")));
 	    }
 	    result.AppendLine();
 	}
@@ -36,7 +44,7 @@ public class ListViewToCSVClass
 				if (!firstCell)
 		            result.Append(",");
 				firstCell = false;
-				result.Append(string.Format("\"{0}\"", items[i].SubItems[columnCount].Text));
+				result.Append(string.Format("\"{0}\"", items[i].SubItems[columnCount].Text.Replace("\"", "\"\"")));
 			}
 			result.AppendLine();
 		}

@@ -286,7 +286,7 @@ namespace RFID_LIB
             // 
             // saveFileDialog1
             // 
-            this.saveFileDialog1.Filter = "CSV files (*.csv)|";
+            this.saveFileDialog1.Filter = "CSV files (*.csv)|*.csv";
             this.saveFileDialog1.FilterIndex = 0;
             // 
             // imageList16
