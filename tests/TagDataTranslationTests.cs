@@ -61,7 +61,7 @@ public class TagDataTranslationTests
         yield return new object[] { (Action)(() => new EPCTagEngine("FF74257BF7194E4000001A85")), EPCTagEngineException.Error_Unknown_Scheme };
         yield return new object[] { (Action)(() => new EPCTagEngine("307C257BF7194E4000001A85")), EPCTagEngineException.Error_Invalid_Partition };
         yield return new object[] { (Action)(() => new EPCTagEngine("3074257BF7194E40")), EPCTagEngineException.Error_DataTooShort };
-        yield return new object[] { (Action)(() => new EPCTagEngine(EPCTagEngine.EPC_SGTIN_96).SetFilter(8)), EPCTagEngineException.Error_Invalid_Partition };
+        yield return new object[] { (Action)(() => new EPCTagEngine(EPCTagEngine.EPC_SGTIN_96).SetFilter(8)), EPCTagEngineErrorCodes.INVALID_FILTER };
         yield return new object[] { (Action)(() => new EPCTagEngine(EPCTagEngine.EPC_SGTIN_96).SetSegment(0, new StringBuilder("0614141234567"), true)), EPCTagEngineException.Error_StringTooLong };
         yield return new object[] { (Action)(() => new EPCTagEngine(EPCTagEngine.EPC_SGTIN_96).SetSegmentInt(2, 1UL << 38)), EPCTagEngineException.Error_NumberTooLarge };
         yield return new object[] { (Action)(() => new EPCTagEngine(EPCTagEngine.EPC_SGTIN_198).SetSegment(2, new StringBuilder(new string('a', 21)))), EPCTagEngineException.Error_StringTooLong };

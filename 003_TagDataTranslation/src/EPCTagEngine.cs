@@ -138,7 +138,7 @@ namespace DortaLix
         public  void                    SetFilter(byte val)
         {
                                         if (val > EPCTagEngine.MAX_FILTER)
-                                            throw new EPCTagEngineException("Invalid filter value specified", EPCTagEngineException.Error_Invalid_Partition);
+                                            throw new EPCTagEngineException("Invalid filter value specified", EPCTagEngineErrorCodes.INVALID_FILTER);
 
                                         mFilter = val;
         }

@@ -5,7 +5,7 @@ namespace DortaLix {
         public const int INVALID_SCHEME = 1;
         public const int NO_SCHEME = 2;
         public const int INVALID_PARTITION = 3;
-        public const int INVALID_FILTER = 3;
+        public const int INVALID_FILTER = 14;
         public const int STRING_TOO_LONG = 4;
         public const int STRING_INVALID_CHARS = 5;
         public const int TOO_LARGE = 6;
