@@ -90,7 +90,7 @@ namespace RFID_Demo
             // 
             // saveFileDialog1
             // 
-            this.saveFileDialog1.Filter = "CSV files (*.csv)|";
+            this.saveFileDialog1.Filter = "CSV files (*.csv)|*.csv";
             this.saveFileDialog1.FilterIndex = 0;
             // 
             // invList

@@ -177,6 +177,7 @@ namespace RFID_Demo
                 catch (NurApiException ex)
                 {
                     ErrorLog.I.Write(ex.Message, true);
+                    StopAsyncInventory();
                 }
             }
             
@@ -326,8 +327,12 @@ namespace RFID_Demo
                     StartPeriodicInventory(localModuleSetup.inventoryRounds, localModuleSetup.inventoryQ, localModuleSetup.inventorySession);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ErrorLog.I.Write(ex.Message, true);
+                _inventoryRunning = false;
+                if (stoppedDelegate != null)
+                    mainForm.BeginInvoke(stoppedDelegate, this, this);
             }
         }
 
@@ -418,8 +423,10 @@ namespace RFID_Demo
                     SettingsUpdated();
                 }
             }
-            catch (Exception)
-            {}
+            catch (Exception ex)
+            {
+                ErrorLog.I.Write(ex.Message, true);
+            }
         }
 
         public void WriteModuleSetup()

@@ -1628,6 +1628,8 @@ namespace RFID_Demo
 
         private void UpdateAntennaMask()
         {
+            bool eventsDisabled = disableEvents;
+            disableEvents = true;
             try
             {
                 int m = hNur.AntennaMask;
@@ -1643,6 +1645,7 @@ namespace RFID_Demo
             {
                 antennaTLP.Enabled = false;
             }
+            disableEvents = eventsDisabled;
         }
 
         private Int32 GetEnabledAntennaMask()
@@ -1714,8 +1717,12 @@ namespace RFID_Demo
 
                 hNur.SetSensorConfig(ref sc);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Program.appName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                disableEvents = true;
+                UpdateSensorSelections();
+                disableEvents = false;
             }
         }
 
@@ -1731,8 +1738,12 @@ namespace RFID_Demo
 
                 hNur.SetSensorConfig(ref sc);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Program.appName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                disableEvents = true;
+                UpdateSensorSelections();
+                disableEvents = false;
             }
         }
 

@@ -29,6 +29,8 @@ namespace TranslatorLib
         public string defaultLang = "EN";
         public TranslationEntry defaultString = new TranslationEntry("NOTR");
         private ToolTip trToolTip = new ToolTip();
+        // Controls hidden by an empty text, shown again when a text is given
+        private HashSet<Control> hiddenControls = new HashSet<Control>();
 
         //--------------------------------------------------------------------
 
@@ -285,9 +287,16 @@ namespace TranslatorLib
             if (tr.Text != null)
             {
                 if (tr.Text.Length == 0)
+                {
                     ctl.Visible = false;
+                    hiddenControls.Add(ctl);
+                }
                 else
+                {
                     ctl.Text = tr.Text;
+                    if (hiddenControls.Remove(ctl))
+                        ctl.Visible = true;
+                }
             }
             trToolTip.SetToolTip(ctl, tr.Tooltip);
         }
