@@ -1673,6 +1673,8 @@ namespace RFID_Demo
 
         private void UpdateSensorSelections()
         {
+            bool eventsDisabled = disableEvents;
+            disableEvents = true;
             try
             {
                 NurApiDotNet.NurApi.SensorConfig sc = hNur.GetSensorConfig();
@@ -1703,6 +1705,7 @@ namespace RFID_Demo
             {
                 sensorTLP.Enabled = false;
             }
+            disableEvents = eventsDisabled;
         }
 
         private void tapSensorCombo_SelectedIndexChanged(object sender, EventArgs e)
@@ -1720,9 +1723,7 @@ namespace RFID_Demo
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Program.appName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                disableEvents = true;
                 UpdateSensorSelections();
-                disableEvents = false;
             }
         }
 
@@ -1741,9 +1742,7 @@ namespace RFID_Demo
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Program.appName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                disableEvents = true;
                 UpdateSensorSelections();
-                disableEvents = false;
             }
         }
 
